@@ -1,0 +1,13 @@
+using MediatR;
+using NetworkResurrector.Agent.PublishedLanguage.Events;
+using NetworkResurrector.Agent.PublishedLanguage.Dto;
+
+namespace NetworkResurrector.Agent.PublishedLanguage.Commands;
+
+/// <summary>
+/// MediatR routes this by type to the handler returning LockResult.
+/// </summary>
+public class Lock : IRequest<LockResult>
+{
+    public ActionOwner Owner { get; set; } = null!;
+}
